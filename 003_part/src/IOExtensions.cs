@@ -1,0 +1,16 @@
+namespace System.IO
+{
+    public static class IOExtensions
+    {
+        public static string ReadFixedString(this BinaryReader br, int lenght)
+        { return System.Text.Encoding.UTF8.GetString(br.ReadBytes(lenght), 0, lenght); }
+        public static string ReadLongString(this BinaryReader br)
+        {
+            return br.ReadFixedString(br.ReadInt32());
+        }
+        public static string ReadSmallString(this BinaryReader br)
+        {
+            return br.ReadFixedString(br.ReadByte());
+        }
+    }
+}
