@@ -60,7 +60,7 @@ namespace GarbeFen.Manager
                 GuideDailyInfo[] days = new GuideDailyInfo[numberOfDays];
                 for (int day = 0; day < numberOfDays; day++)
                 {
-                    GuideDailyInfo dayinfo = new GuideDailyInfo();
+                    GuideDailyInfo dayinfo = new GuideDailyInfo() { Chapters = new GuideDailyChapterInfo[0] };
 
                     byte bookId; // here starts a block. if this block has another block this value has a bit in 128 position in 1
                     do
@@ -70,14 +70,15 @@ namespace GarbeFen.Manager
                         dayinfo.Day = day;
 
                         byte numberOfChapters = br.ReadByte();
-                        dayinfo.Chapters = new GuideDailyChapterInfo[numberOfChapters];
+                        int first = dayinfo.Chapters.Length; // chapters of the blocks before this one stay
+                        dayinfo.Chapters = dayinfo.Chapters.Concat(new GuideDailyChapterInfo[numberOfChapters]).ToArray();
 
                         var descs = dayinfo.Description.Split(';', 'e');
                         for (int c = 0; c < numberOfChapters; c++)
                         {
                             int chapterNumber = br.ReadByte();
 
-                            dayinfo.Chapters[c] = new GuideDailyChapterInfo()
+                            dayinfo.Chapters[first + c] = new GuideDailyChapterInfo()
                             {
                                 Chapter = chapterNumber,
                                 Description = descs[c].Trim(),
