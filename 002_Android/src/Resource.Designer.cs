@@ -1,5 +1,7 @@
 #pragma warning disable 1591
 
+[assembly: global::Android.Runtime.ResourceDesignerAttribute("GarbeFen.Android.Resource", IsApplication=true)]
+
 namespace GarbeFen.Android
 {
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
@@ -204,6 +206,9 @@ namespace GarbeFen.Android
 			// aapt resource value: 0x7f04000d
 			public const int backtoguide = 2130968589;
 			
+			// aapt resource value: 0x7f040016
+			public const int Begin = 2130968598;
+			
 			// aapt resource value: 0x7f04000b
 			public const int beginguide = 2130968587;
 			
@@ -215,6 +220,9 @@ namespace GarbeFen.Android
 			
 			// aapt resource value: 0x7f040004
 			public const int checkasread = 2130968580;
+			
+			// aapt resource value: 0x7f040015
+			public const int Continue = 2130968597;
 			
 			// aapt resource value: 0x7f04000a
 			public const int createdby = 2130968586;
@@ -251,6 +259,9 @@ namespace GarbeFen.Android
 			
 			// aapt resource value: 0x7f040012
 			public const int yes = 2130968594;
+			
+			// aapt resource value: 0x7f040014
+			public const int YourCurrentGuide = 2130968596;
 			
 			static String()
 			{

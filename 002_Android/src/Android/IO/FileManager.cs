@@ -16,9 +16,9 @@ namespace GarbeFen.Android.IO {
 
         public override string FileURL(Ralnevex.IO.AppDirectories directory, string filename) {
             switch (directory) { 
-                case Ralnevex.IO.AppDirectories.CACHED:
+                case Ralnevex.IO.AppDirectories.Cache:
                     return Path.Combine(_context.CacheDir.AbsolutePath, filename);
-                case Ralnevex.IO.AppDirectories.PERSISTENT:
+                case Ralnevex.IO.AppDirectories.Document:
                     return Path.Combine(_context.FilesDir.AbsolutePath, filename);
                 default: return null;
             }
