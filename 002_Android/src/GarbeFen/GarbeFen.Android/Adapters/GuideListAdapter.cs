@@ -76,6 +76,7 @@ namespace GarbeFen.Android.Adapters
 
             wrapper.tvTitle.Text = guide.Name;
             wrapper.tvDescription.Text = guide.Description;
+            wrapper.pbTotalDays.Progress = (int)(guide.Progress * wrapper.pbTotalDays.Max);
 
             if (guide.Started)
                 wrapper.btBegin.Text = AppSettings.GetString("CurrentGuide") == guide.File
