@@ -52,6 +52,14 @@ namespace GarbeFen.Tests
         }
 
         [Fact]
+        public void OpenResourceFileReadsAnAssetAndFailsOnAMissingOne()
+        {
+            using (var reader = new StreamReader(FileManager.OpenResourceFile("style.css")))
+                Assert.StartsWith("body {", reader.ReadToEnd());
+            Assert.Throws<FileNotFoundException>(() => FileManager.OpenResourceFile("missing.gd"));
+        }
+
+        [Fact]
         public void AChapterMarkedAsReadIsReadByALaterManager()
         {
             var file = FileManager.GetDocumentFile("read.gd");
