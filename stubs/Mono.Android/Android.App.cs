@@ -42,7 +42,6 @@ namespace Android.App
         public void SetContentView(int layoutResID) { ContentView = LayoutInflater.From(this).Inflate(layoutResID, null); }
 
         public View FindViewById(int id) { return ContentView == null ? null : ContentView.FindViewById(id); }
-        public T FindViewById<T>(int id) where T : View { return (T)FindViewById(id); }
 
         public virtual void OnBackPressed() { Finish(); }
 

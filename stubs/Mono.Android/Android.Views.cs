@@ -21,9 +21,8 @@ namespace Android.Views
     {
         internal string OnClickMethod;
 
-        public View(Context context) { Context = context; }
+        public View(Context context) { }
 
-        public Context Context { get; private set; }
         public int Id { get; set; }
         public ViewStates Visibility { get; set; }
         public Java.Lang.Object Tag { get; set; }
@@ -162,16 +161,7 @@ namespace Android.Widget
 
         public class ItemClickEventArgs : EventArgs
         {
-            public ItemClickEventArgs(AdapterView parent, View view, int position, long id)
-            {
-                Parent = parent;
-                View = view;
-                Position = position;
-                Id = id;
-            }
-            public AdapterView Parent { get; private set; }
-            public View View { get; private set; }
-            public int Position { get; private set; }
+            public ItemClickEventArgs(AdapterView parent, View view, int position, long id) { Id = id; }
             public long Id { get; private set; }
         }
     }
