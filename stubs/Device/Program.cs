@@ -76,7 +76,7 @@ static class Program
         yield return view;
         var group = view as ViewGroup;
         if (group == null) yield break;
-        for (int i = 0; i < group.ChildCount; i++)
+        for (int i = 0, count = group.ChildCount; i < count; i++)
             foreach (var child in Visible(group.GetChildAt(i))) yield return child;
     }
 
@@ -123,10 +123,10 @@ static class Program
                 foreach (var link in Links(web)) yield return "<" + Text(link.Groups[2].Value) + "> " + link.Groups[1].Value;
                 break;
             case ListView list:
-                for (int i = 0; i < list.ChildCount; i++) yield return (i + 1) + ". " + string.Join(" | ", Show(list.GetChildAt(i)));
+                for (int i = 0, count = list.ChildCount; i < count; i++) yield return (i + 1) + ". " + string.Join(" | ", Show(list.GetChildAt(i)));
                 break;
             case ViewGroup group:
-                for (int i = 0; i < group.ChildCount; i++)
+                for (int i = 0, count = group.ChildCount; i < count; i++)
                     foreach (var line in Show(group.GetChildAt(i))) yield return line;
                 break;
         }
