@@ -40,16 +40,13 @@ namespace Android.Content
         public Intent PutExtra(string name, int value) { extras[name] = value; return this; }
         public Intent PutExtra(string name, bool value) { extras[name] = value; return this; }
 
-        public int GetIntExtra(string name, int defaultValue)
-        {
-            object value;
-            return extras.TryGetValue(name, out value) && value is int ? (int)value : defaultValue;
-        }
+        public int GetIntExtra(string name, int defaultValue) { return Extra(name, defaultValue); }
+        public bool GetBooleanExtra(string name, bool defaultValue) { return Extra(name, defaultValue); }
 
-        public bool GetBooleanExtra(string name, bool defaultValue)
+        T Extra<T>(string name, T defaultValue)
         {
             object value;
-            return extras.TryGetValue(name, out value) && value is bool ? (bool)value : defaultValue;
+            return extras.TryGetValue(name, out value) && value is T ? (T)value : defaultValue;
         }
     }
 

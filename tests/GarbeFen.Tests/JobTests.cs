@@ -78,8 +78,9 @@ namespace GarbeFen.Tests
         [Fact]
         public void TheGuideChangePromptShowsOnceAndYesOpensTheChooser()
         {
+            var welcomedWithAGuide = "<boolean name='beingwelcome' value='true'/><string name='CurrentGuide'>annual.gd</string>";
             var phone = new Phone();
-            phone.Preferences("<boolean name='beingwelcome' value='true'/><string name='CurrentGuide'>annual.gd</string>");
+            phone.Preferences(welcomedWithAGuide);
             var screens = phone.Run("tap Sim", "back");
 
             Assert.Contains(prompt, screens[0]);
@@ -89,7 +90,7 @@ namespace GarbeFen.Tests
             Assert.DoesNotContain(prompt, phone.Run().Single());
 
             var no = new Phone();
-            no.Preferences("<boolean name='beingwelcome' value='true'/><string name='CurrentGuide'>annual.gd</string>");
+            no.Preferences(welcomedWithAGuide);
             var closed = no.Run("tap Não")[1];
             Assert.Equal("== MainActivity", closed[0]);
             Assert.DoesNotContain(prompt, closed);
