@@ -61,16 +61,18 @@ namespace GarbeFen.Tests
         {
             var guide = GuideManager.LoadGuide(new MemoryStream(TestData.Guide(2, informations,
                 new[] { (0, "1", new byte[] { 1 }) },
-                new[] { (1, "1 e 2", new byte[] { 1, 2 }) })), bible);
+                new[] { (1, "1 e 2", new byte[] { 1, 2 }) },
+                new[] { (0, "2 (versos 1-9) e 3", new byte[] { 2, 3 }) })), bible);
 
             Assert.Equal(new[] { "Anual", "Anual" }, guide.Informations.Select(i => i.Name));
             Assert.Equal(new[] { "Um ano", "Un año" }, guide.Informations.Select(i => i.Description));
-            Assert.Equal(new[] { 0, 1 }, guide.Days.Select(d => d.Day));
+            Assert.Equal(new[] { 0, 1, 2 }, guide.Days.Select(d => d.Day));
             var day = guide.Days[1];
             Assert.Equal("1 e 2", day.Description);
             Assert.Equal(new[] { 1, 2 }, day.Chapters.Select(c => c.Chapter));
             Assert.Equal(new[] { "1", "2" }, day.Chapters.Select(c => c.Description));
             Assert.All(day.Chapters, c => Assert.Same(bible.Books[1], c.Book));
+            Assert.Equal(new[] { "2 (versos 1-9)", "3" }, guide.Days[2].Chapters.Select(c => c.Description));
         }
 
         [Fact]

@@ -73,7 +73,7 @@ namespace GarbeFen.Manager
                         int first = dayinfo.Chapters.Length; // chapters of the blocks before this one stay
                         dayinfo.Chapters = dayinfo.Chapters.Concat(new GuideDailyChapterInfo[numberOfChapters]).ToArray();
 
-                        var descs = dayinfo.Description.Split(';', 'e');
+                        var descs = dayinfo.Description.Split(new[] { ";", " e " }, StringSplitOptions.None);
                         for (int c = 0; c < numberOfChapters; c++)
                         {
                             int chapterNumber = br.ReadByte();

@@ -18,7 +18,7 @@ namespace GarbeFen.Android {
     public class MainActivity : Activity {
 
         BibleController rController; 			
-        static DailyGuideAdapter dayleadapter;
+        DailyGuideAdapter dayleadapter;
         ListView lvDays;
         LinearLayout menu;
         Button DiscartMenu;
@@ -53,6 +53,7 @@ namespace GarbeFen.Android {
                             ItemIndex = item++
                         });
                     } catch (Exception ex) {
+                        item++;
                         Console.WriteLine (ex.Message);
                     }
                 }
