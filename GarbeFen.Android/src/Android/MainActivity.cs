@@ -18,7 +18,7 @@ namespace GarbeFen.Android {
     public class MainActivity : Activity {
 
         BibleController rController; 			
-        DailyGuideAdapter dayleadapter;
+        DailyGuideAdapter dailyAdapter;
         ListView lvDays;
         LinearLayout menu;
         Button DiscartMenu;
@@ -59,8 +59,8 @@ namespace GarbeFen.Android {
                 }
             }
 			
-            dayleadapter = new DailyGuideAdapter (this, list);
-            lvDays.Adapter = dayleadapter;
+            dailyAdapter = new DailyGuideAdapter (this, list);
+            lvDays.Adapter = dailyAdapter;
 
 			if (!Ralnevex.Settings.AppSettings.GetBool ("ShowedGuideChangeOption")) {
 				var alert = new AlertDialog.Builder(this);

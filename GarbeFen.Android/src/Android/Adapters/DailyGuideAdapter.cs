@@ -62,7 +62,7 @@ namespace GarbeFen.Android.Adapters {
             }
         }
 
-        class DayleViewWrapper : Java.Lang.Object {
+        class DailyViewWrapper : Java.Lang.Object {
             public TextView Title { get; set; }
 
             public TextView Content { get; set; }

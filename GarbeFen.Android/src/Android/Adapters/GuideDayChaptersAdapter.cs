@@ -30,16 +30,16 @@ namespace GarbeFen.Android.Adapters
 
         public override View GetView (int position, View convertView, ViewGroup parent)
         {
-            DayleChapterItemWrapper wrapper;
+            DailyChapterItemWrapper wrapper;
 
             if (convertView == null) {
                 convertView = _inflater.Inflate (Resource.Layout.DailyChapterListItem, null);
-                wrapper = new DayleChapterItemWrapper ();
+                wrapper = new DailyChapterItemWrapper ();
                 wrapper.Title = (TextView)convertView.FindViewById (Resource.Id.tvTitle);
                 wrapper.Content = (TextView)convertView.FindViewById (Resource.Id.tvContent);
                 convertView.Tag = wrapper;
             } else
-                wrapper = (DayleChapterItemWrapper)convertView.Tag;
+                wrapper = (DailyChapterItemWrapper)convertView.Tag;
 
             var chapter = _chapters [position];
             wrapper.Title.Text = _book.Name + " " + chapter.Description;
@@ -54,7 +54,7 @@ namespace GarbeFen.Android.Adapters
             }
         }
 
-        class DayleChapterItemWrapper : Java.Lang.Object
+        class DailyChapterItemWrapper : Java.Lang.Object
         {
             public TextView Title { get; set; }
 
