@@ -54,15 +54,15 @@ namespace GarbeFen.Android {
 
         private void LoadChapterToWebView ()
         {
-            var di = dayinfo.Chapters [currentChapter];
-            var bible = di.Book.Chapters [di.Chapter - 1];
+            var info = dayinfo.Chapters [currentChapter];
+            var chapter = info.Book.Chapters [info.Chapter - 1];
             var html = new StringBuilder ();
 
-            tvBook.Text = bible.ToString ();
+            tvBook.Text = chapter.ToString ();
 
             html.Append ("<!DOCTYPE html><head><meta name='encoding' content='UTF-8'/><meta name='viewport' content='width=device-width; initial-scale=1.0; maximum-scale=1.0;'><link type='text/css' rel='stylesheet' href='style.css'/></head><html><body>");
             int i = 1;
-            foreach (var verse in bible.Verses) {
+            foreach (var verse in chapter.Verses) {
                 html.AppendFormat ("<p><b>{0}</b> {1}</p>", i++, verse);
             }
 
@@ -77,18 +77,16 @@ namespace GarbeFen.Android {
 			
             if (currentChapter > 0) {
                 btPrevious.Visibility = ViewStates.Visible;
-                var di2 = dayinfo.Chapters [currentChapter - 1];
-                var bible2 = di2.Book.Chapters [di2.Chapter - 1];
-                btPrevious.Text = "< " + bible2.ToString ();
+                var previous = dayinfo.Chapters [currentChapter - 1];
+                btPrevious.Text = "< " + previous.Book.Chapters [previous.Chapter - 1].ToString ();
             } else
                 btPrevious.Visibility = ViewStates.Invisible;
             if (currentChapter == dayinfo.Chapters.Length - 1)
                 btNext.Visibility = ViewStates.Invisible;
             else {
                 btNext.Visibility = ViewStates.Visible;
-                var di3 = dayinfo.Chapters [currentChapter + 1];
-                var bible3 = di3.Book.Chapters [di3.Chapter - 1];
-                btNext.Text = bible3.ToString () + " >";
+                var next = dayinfo.Chapters [currentChapter + 1];
+                btNext.Text = next.Book.Chapters [next.Chapter - 1].ToString () + " >";
             }
             btNext.Visibility = currentChapter == dayinfo.Chapters.Length - 1 ? ViewStates.Invisible : ViewStates.Visible;
         }

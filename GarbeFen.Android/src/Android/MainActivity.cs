@@ -38,22 +38,21 @@ namespace GarbeFen.Android {
             var days = rController.Guide.Days.Where(p => p.Day <= (DateTime.Now.DayOfYear - startDate.DayOfYear)).OrderByDescending (p => p.Day).ToList ();
             var list = new List<DailyGuideListItem> ();
             foreach (var day in days) {
-                var dd = startDate.AddDays(day.Day);
-                list.Add (new DailyGuideListItem () { Title = dd.ToLongDateString(), isSection = true, Day = day.Day });
-                var item = 0;
-                foreach (var item1 in day.Chapters) {
+                list.Add (new DailyGuideListItem () { Title = startDate.AddDays(day.Day).ToLongDateString(), isSection = true, Day = day.Day });
+                var index = 0;
+                foreach (var chapter in day.Chapters) {
                     try {
                         list.Add (new DailyGuideChapterListItem () { 
-                            Title = item1.Book.Name + " " + item1.Description,
-                            Content = item1.Book.Chapters [item1.Chapter - 1].Verses [0],
-                            Book = item1.Book,
-                            Chapter = item1,
+                            Title = chapter.Book.Name + " " + chapter.Description,
+                            Content = chapter.Book.Chapters [chapter.Chapter - 1].Verses [0],
+                            Book = chapter.Book,
+                            Chapter = chapter,
                             Day = day.Day,
-                            HadRead = rController.GuideRead.HasRead ((short)day.Day, (byte)item),
-                            ItemIndex = item++
+                            HadRead = rController.GuideRead.HasRead ((short)day.Day, (byte)index),
+                            ItemIndex = index++
                         });
                     } catch (Exception ex) {
-                        item++;
+                        index++;
                         Console.WriteLine (ex.Message);
                     }
                 }

@@ -109,7 +109,7 @@ namespace GarbeFen.Manager
                         List<BibleGuideInfo> guides = new List<BibleGuideInfo>();
                         foreach (JObject info in (j["data"] as JArray)) // the actual guide
                         {
-                            BibleGuideInfo infoo = new BibleGuideInfo
+                            BibleGuideInfo guide = new BibleGuideInfo
                             {
                                 Name = info["name"].ToString(),
                                 Description = info["description"].ToString(),
@@ -117,12 +117,12 @@ namespace GarbeFen.Manager
                                 NumberOfChapters = info["chapters"].Value<int>(),
                                 File = info["key"].ToString()
                             };
-                            infoo.Progress = (float)GuideChaptersRead(infoo.File) / infoo.NumberOfChapters;
-                            infoo.Started = infoo.Progress > 0 || AppSettings.GetString("CurrentGuide") == infoo.File;
+                            guide.Progress = (float)GuideChaptersRead(guide.File) / guide.NumberOfChapters;
+                            guide.Started = guide.Progress > 0 || AppSettings.GetString("CurrentGuide") == guide.File;
 
-                            infoo.Language = j["language"].ToString();
+                            guide.Language = j["language"].ToString();
 
-                            guides.Add(infoo);
+                            guides.Add(guide);
                         }
                         _availableguides = guides.ToArray();
                         break;
