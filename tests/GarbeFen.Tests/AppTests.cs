@@ -6,8 +6,8 @@ using Xunit;
 
 namespace GarbeFen.Tests
 {
-    // One test a job, each on the device with a fresh data folder.
-    public class JobTests
+    // The app's screens and actions on the device, each test with a fresh data folder.
+    public class AppTests
     {
         static readonly string[][] annual =
         {
