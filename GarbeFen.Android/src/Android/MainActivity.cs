@@ -92,12 +92,12 @@ namespace GarbeFen.Android {
         void DayClicked (object sender, AdapterView.ItemClickEventArgs e)
         {
             var dayAdapter = lvDays.Adapter as DailyGuideAdapter;
-            var day = dayAdapter.Guide [(int)e.Id];
-            if (!day.isSection) {
-                var it = day as DailyGuideChapterListItem;
+            var item = dayAdapter.Guide [(int)e.Id];
+            if (!item.isSection) {
+                var chapter = item as DailyGuideChapterListItem;
                 var i = new Intent (this, typeof (BibleReadActivity));
-                i.PutExtra ("day", it.Day);
-                i.PutExtra ("chapter", it.ItemIndex);
+                i.PutExtra ("day", chapter.Day);
+                i.PutExtra ("chapter", chapter.ItemIndex);
                 StartActivity (i);
             }
         }

@@ -34,24 +34,24 @@ namespace GarbeFen.Android.Adapters {
 
         public override View GetView (int position, View convertView, ViewGroup parent)
         {
-            var guide = _guide [position];
-            if (guide.isSection) {
+            var item = _guide [position];
+            if (item.isSection) {
                 convertView = _inflater.Inflate (Resource.Layout.DailyListSectionHeader, null);
                 var tv = (TextView)convertView.FindViewById (Resource.Id.tvTitle);
-                tv.Text = guide.Title;
+                tv.Text = item.Title;
             } else {
-                var day = guide as DailyGuideChapterListItem;
+                var chapter = item as DailyGuideChapterListItem;
                 convertView = _inflater.Inflate (Resource.Layout.DailyChapterListItem, null);
                 var tv = (TextView)convertView.FindViewById (Resource.Id.tvTitle);
                 var tv2 = (TextView)convertView.FindViewById (Resource.Id.tvContent);
-                if (day.HadRead) {
+                if (chapter.HadRead) {
                     var llback = (RelativeLayout)convertView.FindViewById (Resource.Id.llBack);
                     var ivcheck = (ImageView)convertView.FindViewById (Resource.Id.ivCheck);
                     ivcheck.Visibility = ViewStates.Visible;
                     llback.Background = _context.Resources.GetDrawable (Resource.Drawable.RoundedRectWithShadowSelected);
                 }
-                tv.Text = day.Title;
-                tv2.Text = day.Content;
+                tv.Text = chapter.Title;
+                tv2.Text = chapter.Content;
             }
             return convertView;
         }
